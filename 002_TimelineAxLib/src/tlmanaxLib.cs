@@ -505,6 +505,42 @@ namespace TimelineAxLib{
 			m_ConnectionPointContainer = (IConnectionPointContainer) container;
 		}
 
+		event _ITimelineControlEvents_OnClickClipEventHandler _ITimelineControlEvents_Event.OnClickClip
+		{
+			add { add_OnClickClip(value); }
+			remove { remove_OnClickClip(value); }
+		}
+
+		event _ITimelineControlEvents_OnUpdateEventHandler _ITimelineControlEvents_Event.OnUpdate
+		{
+			add { add_OnUpdate(value); }
+			remove { remove_OnUpdate(value); }
+		}
+
+		event _ITimelineControlEvents_OnPlayingEventHandler _ITimelineControlEvents_Event.OnPlaying
+		{
+			add { add_OnPlaying(value); }
+			remove { remove_OnPlaying(value); }
+		}
+
+		event _ITimelineControlEvents_OnPlayingCompletedEventHandler _ITimelineControlEvents_Event.OnPlayingCompleted
+		{
+			add { add_OnPlayingCompleted(value); }
+			remove { remove_OnPlayingCompleted(value); }
+		}
+
+		event _ITimelineControlEvents_OnConvertProgressEventHandler _ITimelineControlEvents_Event.OnConvertProgress
+		{
+			add { add_OnConvertProgress(value); }
+			remove { remove_OnConvertProgress(value); }
+		}
+
+		event _ITimelineControlEvents_OnConvertCompletedEventHandler _ITimelineControlEvents_Event.OnConvertCompleted
+		{
+			add { add_OnConvertCompleted(value); }
+			remove { remove_OnConvertCompleted(value); }
+		}
+
 		public void Dispose() 
 		{
 			// Only suppresses finalization of this object; helpers stay advised until their remove
