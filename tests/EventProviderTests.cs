@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using TimelineAxLib.Stubs;
 using Xunit;
@@ -33,6 +34,23 @@ namespace TimelineAxLib.Tests
             events.OnConvertProgress += progress;
             ocx.Save("out.mp4");
             Assert.Equal(new[] { "progress 100", "progress 100" }, seen);
+        }
+
+        [Fact]
+        public void DisposeUnadvisesTheHandlersStillAttached()
+        {
+            var ocx = new TimelineControlStandIn();
+            _ITimelineControlEvents_Event events = ComHost.EventsOf(ocx);
+            var seen = new List<string>();
+            events.OnUpdate += () => seen.Add("update");
+            events.OnConvertProgress += p => seen.Add("progress " + p);
+
+            // The stand-in is a managed object, which Marshal.ReleaseComObject refuses once the
+            // helpers are unadvised: the release is attempted.
+            Assert.Throws<ArgumentException>(() => ((IDisposable) events).Dispose());
+            ocx.AddVideoClip(0, "a.mp4", 0, 1, 0);
+            ocx.Save("out.mp4");
+            Assert.Empty(seen);
         }
     }
 }

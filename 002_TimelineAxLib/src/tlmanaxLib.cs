@@ -543,8 +543,21 @@ namespace TimelineAxLib{
 
 		public void Dispose() 
 		{
-			// Only suppresses finalization of this object; helpers stay advised until their remove
-			// methods run.
+			// Unadvises every helper still attached and releases the connection point, as removing
+			// the last handler does, then suppresses finalization of this object.
+			lock (this) 
+			{
+				if (m_ConnectionPoint != null) 
+				{
+					foreach (_ITimelineControlEvents_SinkHelper aEventSinkHelper in m_aEventSinkHelpers) 
+					{
+						m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
+					}
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			System.GC.SuppressFinalize(this);
 		}
 	}
