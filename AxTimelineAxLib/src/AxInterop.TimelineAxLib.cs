@@ -1232,8 +1232,7 @@ namespace AxTimelineAxLib
             {
                 throw new AxHost.InvalidActiveXStateException("MP4DetectGPU", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            short num = this.ocx.MP4DetectGPU();
-            return num;
+            return this.ocx.MP4DetectGPU();
         }
 
         public virtual float GetMediaDuration(string strMediaFile)
@@ -1242,8 +1241,7 @@ namespace AxTimelineAxLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetMediaDuration", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            float num = (float) this.ocx.GetMediaDuration(strMediaFile);
-            return num;
+            return this.ocx.GetMediaDuration(strMediaFile);
         }
 
         public virtual void GetMediaInfo(string strMediaFile, out float iDuration, out int iWidth, out int iHeight, out float iFrameRate, out int iVideoBitRate, out int iAudioBitRate, out int iAudioSampleRate, out int iAudioChannels, out int iVideoStreamCount, out int iAudioStreamCount, out string strMediaContainer, out string strVideoStreamFormat, out string strAudioStreamFormat)
@@ -1261,8 +1259,7 @@ namespace AxTimelineAxLib
             {
                 throw new AxHost.InvalidActiveXStateException("ChangeVideoClip", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.ChangeVideoClip(trackIndex, clipIndex, fileName, clipStartTime, clipStopTime, mediaTime);
-            return num;
+            return this.ocx.ChangeVideoClip(trackIndex, clipIndex, fileName, clipStartTime, clipStopTime, mediaTime);
         }
 
         public virtual int ChangeAudioClip(int trackIndex, int clipIndex, string fileName, float clipStartTime, float clipStopTime, float mediaTime, float volume)
@@ -1271,8 +1268,7 @@ namespace AxTimelineAxLib
             {
                 throw new AxHost.InvalidActiveXStateException("ChangeAudioClip", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.ChangeAudioClip(trackIndex, clipIndex, fileName, clipStartTime, clipStopTime, mediaTime, volume);
-            return num;
+            return this.ocx.ChangeAudioClip(trackIndex, clipIndex, fileName, clipStartTime, clipStopTime, mediaTime, volume);
         }
 
         public virtual int ChangeTextClip(int trackIndex, int clipIndex, string text, float clipStartTime, float clipStopTime, int font, int x, int y, uint color)
@@ -1281,8 +1277,7 @@ namespace AxTimelineAxLib
             {
                 throw new AxHost.InvalidActiveXStateException("ChangeTextClip", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.ChangeTextClip(trackIndex, clipIndex, text, clipStartTime, clipStopTime, font, x, y, color);
-            return num;
+            return this.ocx.ChangeTextClip(trackIndex, clipIndex, text, clipStartTime, clipStopTime, font, x, y, color);
         }
 
         public virtual int ChangeTransition(int trackIndex, int transitionIndex, string name, float startTime, float stopTime, string @params, int mediaTrackIndex, int reverseDirection)
@@ -1291,8 +1286,7 @@ namespace AxTimelineAxLib
             {
                 throw new AxHost.InvalidActiveXStateException("ChangeTransition", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.ChangeTransition(trackIndex, transitionIndex, name, startTime, stopTime, @params, mediaTrackIndex, reverseDirection);
-            return num;
+            return this.ocx.ChangeTransition(trackIndex, transitionIndex, name, startTime, stopTime, @params, mediaTrackIndex, reverseDirection);
         }
 
         public virtual int ChangeEffect(int trackIndex, int effectIndex, string name, float startTime, float stopTime, string @params)
@@ -1301,8 +1295,7 @@ namespace AxTimelineAxLib
             {
                 throw new AxHost.InvalidActiveXStateException("ChangeEffect", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.ChangeEffect(trackIndex, effectIndex, name, startTime, stopTime, @params);
-            return num;
+            return this.ocx.ChangeEffect(trackIndex, effectIndex, name, startTime, stopTime, @params);
         }
 
         public virtual int ChangeImageClip(int trackIndex, int clipIndex, string fileName, float clipStartTime, float clipStopTime)
@@ -1311,8 +1304,7 @@ namespace AxTimelineAxLib
             {
                 throw new AxHost.InvalidActiveXStateException("ChangeImageClip", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.ChangeImageClip(trackIndex, clipIndex, fileName, clipStartTime, clipStopTime);
-            return num;
+            return this.ocx.ChangeImageClip(trackIndex, clipIndex, fileName, clipStartTime, clipStopTime);
         }
 
         public virtual int LoadProject(string fileName)
@@ -1321,8 +1313,7 @@ namespace AxTimelineAxLib
             {
                 throw new AxHost.InvalidActiveXStateException("LoadProject", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.LoadProject(fileName);
-            return num;
+            return this.ocx.LoadProject(fileName);
         }
 
         public virtual int SaveProject(string fileName)
@@ -1331,8 +1322,7 @@ namespace AxTimelineAxLib
             {
                 throw new AxHost.InvalidActiveXStateException("SaveProject", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.SaveProject(fileName);
-            return num;
+            return this.ocx.SaveProject(fileName);
         }
 
         public virtual int Save(string fileName)
@@ -1341,8 +1331,7 @@ namespace AxTimelineAxLib
             {
                 throw new AxHost.InvalidActiveXStateException("Save", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.Save(fileName);
-            return num;
+            return this.ocx.Save(fileName);
         }
 
         public virtual void ChangeTrackImage(int index, string strImage)
@@ -1369,8 +1358,7 @@ namespace AxTimelineAxLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetWMVProfile", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string str = this.ocx.GetWMVProfile(index);
-            return str;
+            return this.ocx.GetWMVProfile(index);
         }
 
         public virtual string GetVideoEncoder(int index)
@@ -1379,8 +1367,7 @@ namespace AxTimelineAxLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetVideoEncoder", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string str = this.ocx.GetVideoEncoder(index);
-            return str;
+            return this.ocx.GetVideoEncoder(index);
         }
 
         public virtual void SetVideoTrackResolution(int iWidth, int iHeight)
@@ -1398,8 +1385,7 @@ namespace AxTimelineAxLib
             {
                 throw new AxHost.InvalidActiveXStateException("AddTextClip2", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.AddTextClip2(trackIndex, text, clipStartTime, clipStopTime, font, x, y, red, green, blue);
-            return num;
+            return this.ocx.AddTextClip2(trackIndex, text, clipStartTime, clipStopTime, font, x, y, red, green, blue);
         }
 
         public virtual int ChangeTextClip2(int trackIndex, int clipIndex, string text, float clipStartTime, float clipStopTime, int font, int x, int y, int red, int green, int blue)
@@ -1408,8 +1394,7 @@ namespace AxTimelineAxLib
             {
                 throw new AxHost.InvalidActiveXStateException("ChangeTextClip2", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.ChangeTextClip2(trackIndex, clipIndex, text, clipStartTime, clipStopTime, font, x, y, red, green, blue);
-            return num;
+            return this.ocx.ChangeTextClip2(trackIndex, clipIndex, text, clipStartTime, clipStopTime, font, x, y, red, green, blue);
         }
 
         public virtual void GetTextClip2(int trackIndex, int clipIndex, out string text, out float clipStartTime, out float clipStopTime, out int font, out int x, out int y, out int red, out int green, out int blue)
@@ -1436,8 +1421,7 @@ namespace AxTimelineAxLib
             {
                 throw new AxHost.InvalidActiveXStateException("DecoderGetCurrentFiltersCount", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.DecoderGetCurrentFiltersCount();
-            return num;
+            return this.ocx.DecoderGetCurrentFiltersCount();
         }
 
         public virtual string DecoderGetCurrentFilterName(int index)
@@ -1446,8 +1430,7 @@ namespace AxTimelineAxLib
             {
                 throw new AxHost.InvalidActiveXStateException("DecoderGetCurrentFilterName", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string str = this.ocx.DecoderGetCurrentFilterName(index);
-            return str;
+            return this.ocx.DecoderGetCurrentFilterName(index);
         }
 
         public virtual void DecoderFilterAddToList(string strFilterName)
@@ -1510,8 +1493,7 @@ namespace AxTimelineAxLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetTimelineDuration", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            float num = (float) this.ocx.GetTimelineDuration();
-            return num;
+            return this.ocx.GetTimelineDuration();
         }
 
         public virtual void Seek(int iPos)
@@ -1529,8 +1511,7 @@ namespace AxTimelineAxLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetMediaWidth", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.GetMediaWidth(strMediaFile);
-            return num;
+            return this.ocx.GetMediaWidth(strMediaFile);
         }
 
         public virtual int GetMediaHeight(string strMediaFile)
@@ -1539,8 +1520,7 @@ namespace AxTimelineAxLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetMediaHeight", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.GetMediaHeight(strMediaFile);
-            return num;
+            return this.ocx.GetMediaHeight(strMediaFile);
         }
 
         public virtual void GetMediaVideoStreamCount(string strMediaFile, ref int iCount)
@@ -1558,8 +1538,7 @@ namespace AxTimelineAxLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetMediaAudioStreamCount", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.GetMediaAudioStreamCount(strMediaFile);
-            return num;
+            return this.ocx.GetMediaAudioStreamCount(strMediaFile);
         }
 
         public virtual string GetMediaContainer(string strMediaFile)
@@ -1568,8 +1547,7 @@ namespace AxTimelineAxLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetMediaContainer", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string str = this.ocx.GetMediaContainer(strMediaFile);
-            return str;
+            return this.ocx.GetMediaContainer(strMediaFile);
         }
 
         public virtual int AddVideoClip(int trackIndex, string fileName, float clipStartTime, float clipStopTime, float mediaTime)
@@ -1578,8 +1556,7 @@ namespace AxTimelineAxLib
             {
                 throw new AxHost.InvalidActiveXStateException("AddVideoClip", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.AddVideoClip(trackIndex, fileName, clipStartTime, clipStopTime, mediaTime);
-            return num;
+            return this.ocx.AddVideoClip(trackIndex, fileName, clipStartTime, clipStopTime, mediaTime);
         }
 
         public virtual int AddAudioClip(int trackIndex, string fileName, float clipStartTime, float clipStopTime, float mediaTime, float volume)
@@ -1588,8 +1565,7 @@ namespace AxTimelineAxLib
             {
                 throw new AxHost.InvalidActiveXStateException("AddAudioClip", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.AddAudioClip(trackIndex, fileName, clipStartTime, clipStopTime, mediaTime, volume);
-            return num;
+            return this.ocx.AddAudioClip(trackIndex, fileName, clipStartTime, clipStopTime, mediaTime, volume);
         }
 
         public virtual int AddTextClip(int trackIndex, string text, float clipStartTime, float clipStopTime, int font, int x, int y, uint color)
@@ -1598,8 +1574,7 @@ namespace AxTimelineAxLib
             {
                 throw new AxHost.InvalidActiveXStateException("AddTextClip", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.AddTextClip(trackIndex, text, clipStartTime, clipStopTime, font, x, y, color);
-            return num;
+            return this.ocx.AddTextClip(trackIndex, text, clipStartTime, clipStopTime, font, x, y, color);
         }
 
         public virtual void DeleteClip(int trackIndex, int clipIndex)
@@ -1644,8 +1619,7 @@ namespace AxTimelineAxLib
             {
                 throw new AxHost.InvalidActiveXStateException("AddTransition", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.AddTransition(trackIndex, name, startTime, stopTime, @params, mediaTrackIndex, reverseDirection);
-            return num;
+            return this.ocx.AddTransition(trackIndex, name, startTime, stopTime, @params, mediaTrackIndex, reverseDirection);
         }
 
         public virtual void DeleteTransition(int trackIndex, int transitionIndex)
@@ -1672,8 +1646,7 @@ namespace AxTimelineAxLib
             {
                 throw new AxHost.InvalidActiveXStateException("AddEffect", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.AddEffect(trackIndex, name, startTime, stopTime, @params);
-            return num;
+            return this.ocx.AddEffect(trackIndex, name, startTime, stopTime, @params);
         }
 
         public virtual void DeleteEffect(int trackIndex, int effectIndex)
@@ -1700,8 +1673,7 @@ namespace AxTimelineAxLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetTrackCount", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.GetTrackCount();
-            return num;
+            return this.ocx.GetTrackCount();
         }
 
         public virtual int GetClipCount(int trackIndex)
@@ -1710,8 +1682,7 @@ namespace AxTimelineAxLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetClipCount", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.GetClipCount(trackIndex);
-            return num;
+            return this.ocx.GetClipCount(trackIndex);
         }
 
         public virtual void GetTransitionCount(int trackIndex, ref int transitionCount)
@@ -1801,8 +1772,7 @@ namespace AxTimelineAxLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetScale", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            float num = (float) this.ocx.GetScale();
-            return num;
+            return this.ocx.GetScale();
         }
 
         public virtual int GetVideo1TrackIndex()
@@ -1811,8 +1781,7 @@ namespace AxTimelineAxLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetVideo1TrackIndex", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.GetVideo1TrackIndex();
-            return num;
+            return this.ocx.GetVideo1TrackIndex();
         }
 
         public virtual int GetImageTrackIndex()
@@ -1821,8 +1790,7 @@ namespace AxTimelineAxLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetImageTrackIndex", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.GetImageTrackIndex();
-            return num;
+            return this.ocx.GetImageTrackIndex();
         }
 
         public virtual int GetTextTrackIndex()
@@ -1831,8 +1799,7 @@ namespace AxTimelineAxLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetTextTrackIndex", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.GetTextTrackIndex();
-            return num;
+            return this.ocx.GetTextTrackIndex();
         }
 
         public virtual int GetTransitionTrackIndex()
@@ -1841,8 +1808,7 @@ namespace AxTimelineAxLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetTransitionTrackIndex", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.GetTransitionTrackIndex();
-            return num;
+            return this.ocx.GetTransitionTrackIndex();
         }
 
         public virtual int GetEffectTrackIndex()
@@ -1851,8 +1817,7 @@ namespace AxTimelineAxLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetEffectTrackIndex", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.GetEffectTrackIndex();
-            return num;
+            return this.ocx.GetEffectTrackIndex();
         }
 
         public virtual int GetAudio1TrackIndex()
@@ -1861,8 +1826,7 @@ namespace AxTimelineAxLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetAudio1TrackIndex", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.GetAudio1TrackIndex();
-            return num;
+            return this.ocx.GetAudio1TrackIndex();
         }
 
         public virtual int GetAudio2TrackIndex()
@@ -1871,8 +1835,7 @@ namespace AxTimelineAxLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetAudio2TrackIndex", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.GetAudio2TrackIndex();
-            return num;
+            return this.ocx.GetAudio2TrackIndex();
         }
 
         public virtual int AddImageClip(int trackIndex, string fileName, float clipStartTime, float clipStopTime)
@@ -1881,8 +1844,7 @@ namespace AxTimelineAxLib
             {
                 throw new AxHost.InvalidActiveXStateException("AddImageClip", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.AddImageClip(trackIndex, fileName, clipStartTime, clipStopTime);
-            return num;
+            return this.ocx.AddImageClip(trackIndex, fileName, clipStartTime, clipStopTime);
         }
 
         public virtual void GetImageClip(int trackIndex, int clipIndex, ref string fileName, ref float clipStartTime, ref float clipStopTime)
@@ -1900,8 +1862,7 @@ namespace AxTimelineAxLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetDESTransition", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string str = this.ocx.GetDESTransition(index);
-            return str;
+            return this.ocx.GetDESTransition(index);
         }
 
         public virtual string GetDESEffect(int index)
@@ -1910,8 +1871,7 @@ namespace AxTimelineAxLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetDESEffect", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string str = this.ocx.GetDESEffect(index);
-            return str;
+            return this.ocx.GetDESEffect(index);
         }
 
         public virtual int GetVideo2TrackIndex()
@@ -1920,8 +1880,7 @@ namespace AxTimelineAxLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetVideo2TrackIndex", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int num = this.ocx.GetVideo2TrackIndex();
-            return num;
+            return this.ocx.GetVideo2TrackIndex();
         }
 
         public virtual string GetAudioEncoder(int index)
@@ -1930,8 +1889,7 @@ namespace AxTimelineAxLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetAudioEncoder", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string str = this.ocx.GetAudioEncoder(index);
-            return str;
+            return this.ocx.GetAudioEncoder(index);
         }
 
         protected override void CreateSink()
