@@ -15,7 +15,7 @@ namespace TimelineAxLib{
 	/// <summary>
 	/// _ITimelineControlEvents_SinkHelper が _ITimelineControlEvents に接続されました
 	/// </summary>
-	[TypeLibType((short)((TypeLibTypeFlags.FHidden) ))]
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	[ClassInterface(ClassInterfaceType.None)]
 	public sealed class _ITimelineControlEvents_SinkHelper : _ITimelineControlEvents
 	{
@@ -37,14 +37,14 @@ namespace TimelineAxLib{
 		public int m_dwCookie;
 
 		/// <summary>
-		/// Called by the control through the event interface, with a and b passed to the handler
+		/// Called by the control through the event interface, with the indices passed to the handler
 		/// unchanged. The null check turns the call into a no-op on helpers made for another event.
 		/// </summary>
-		public void OnClickClip(System.Int32 a, System.Int32 b)
+		public void OnClickClip(System.Int32 trackIndex, System.Int32 clipIndex)
 		{
 			if (m_OnClickClipDelegate != null)
 			{
-				m_OnClickClipDelegate(a, b);
+				m_OnClickClipDelegate(trackIndex, clipIndex);
 			}}
 		public void OnUpdate()
 		{
@@ -56,11 +56,11 @@ namespace TimelineAxLib{
 		/// The single integer from the control is passed through as is; no range or check is
 		/// applied here.
 		/// </summary>
-		public void OnPlaying(System.Int32 a)
+		public void OnPlaying(System.Int32 currentPosition)
 		{
 			if (m_OnPlayingDelegate != null)
 			{
-				m_OnPlayingDelegate(a);
+				m_OnPlayingDelegate(currentPosition);
 			}}
 		public void OnPlayingCompleted()
 		{
@@ -68,11 +68,11 @@ namespace TimelineAxLib{
 			{
 				m_OnPlayingCompletedDelegate();
 			}}
-		public void OnConvertProgress(System.Int32 a)
+		public void OnConvertProgress(System.Int32 progress)
 		{
 			if (m_OnConvertProgressDelegate != null)
 			{
-				m_OnConvertProgressDelegate(a);
+				m_OnConvertProgressDelegate(progress);
 			}}
 		public void OnConvertCompleted()
 		{
@@ -119,9 +119,9 @@ namespace TimelineAxLib{
 			IConnectionPoint tmpConnectionPoint = null;
 			// Interface ID of the event interface; it must match the source interface the control
 			// exposes for FindConnectionPoint to succeed.
-			Guid _ITimelineControlEventsGUID = new Guid ( 0x24220e3f, 0x8b29, 0x4ba9, 0x94, 0xc7, 0x8e, 0x9b, 0xfb, 0x97, 0xe5, 0x38);
+			Guid _ITimelineControlEventsGUID = typeof(_ITimelineControlEvents).GUID;
 			m_ConnectionPointContainer.FindConnectionPoint(ref _ITimelineControlEventsGUID, out tmpConnectionPoint);
-			m_ConnectionPoint = (IConnectionPoint) tmpConnectionPoint;
+			m_ConnectionPoint = tmpConnectionPoint;
 			// Init always creates a new list together with the connection point, so the two are
 			// set up as a pair.
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -179,7 +179,7 @@ namespace TimelineAxLib{
 						// Delegate equality compares target, method and invocation list, so a new
 						// delegate built from the same object and method still matches. Only
 						// helpers made for this event have this field set.
-						if (aEventSinkHelper.m_OnClickClipDelegate != null && aEventSinkHelper.m_OnClickClipDelegate.Equals(han) == true) 
+						if (aEventSinkHelper.m_OnClickClipDelegate != null && aEventSinkHelper.m_OnClickClipDelegate.Equals(han)) 
 						{
 							// Only the first match is removed, and break ends the loop straight
 							// after, so the index shift caused by RemoveAt never affects the scan.
@@ -244,7 +244,7 @@ namespace TimelineAxLib{
 
 						// Only helpers whose OnUpdate field holds an equal delegate match; helpers
 						// for other events are skipped even if they are in the same list.
-						if (aEventSinkHelper.m_OnUpdateDelegate != null && aEventSinkHelper.m_OnUpdateDelegate.Equals(han) == true) 
+						if (aEventSinkHelper.m_OnUpdateDelegate != null && aEventSinkHelper.m_OnUpdateDelegate.Equals(han)) 
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
 							m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
@@ -301,7 +301,7 @@ namespace TimelineAxLib{
 					{
 						_ITimelineControlEvents_SinkHelper aEventSinkHelper = (_ITimelineControlEvents_SinkHelper) m_aEventSinkHelpers[i];
 
-						if (aEventSinkHelper.m_OnPlayingDelegate != null && aEventSinkHelper.m_OnPlayingDelegate.Equals(han) == true) 
+						if (aEventSinkHelper.m_OnPlayingDelegate != null && aEventSinkHelper.m_OnPlayingDelegate.Equals(han)) 
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
 							m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
@@ -360,7 +360,7 @@ namespace TimelineAxLib{
 					{
 						_ITimelineControlEvents_SinkHelper aEventSinkHelper = (_ITimelineControlEvents_SinkHelper) m_aEventSinkHelpers[i];
 
-						if (aEventSinkHelper.m_OnPlayingCompletedDelegate != null && aEventSinkHelper.m_OnPlayingCompletedDelegate.Equals(han) == true) 
+						if (aEventSinkHelper.m_OnPlayingCompletedDelegate != null && aEventSinkHelper.m_OnPlayingCompletedDelegate.Equals(han)) 
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
 							m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
@@ -418,7 +418,7 @@ namespace TimelineAxLib{
 
 						// A null field or an unequal delegate moves on to the next helper; if none
 						// match, the list and connection are left as they were.
-						if (aEventSinkHelper.m_OnConvertProgressDelegate != null && aEventSinkHelper.m_OnConvertProgressDelegate.Equals(han) == true) 
+						if (aEventSinkHelper.m_OnConvertProgressDelegate != null && aEventSinkHelper.m_OnConvertProgressDelegate.Equals(han)) 
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
 							m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
@@ -474,7 +474,7 @@ namespace TimelineAxLib{
 					{
 						_ITimelineControlEvents_SinkHelper aEventSinkHelper = (_ITimelineControlEvents_SinkHelper) m_aEventSinkHelpers[i];
 
-						if (aEventSinkHelper.m_OnConvertCompletedDelegate != null && aEventSinkHelper.m_OnConvertCompletedDelegate.Equals(han) == true) 
+						if (aEventSinkHelper.m_OnConvertCompletedDelegate != null && aEventSinkHelper.m_OnConvertCompletedDelegate.Equals(han)) 
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
 							m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
