@@ -4,7 +4,7 @@ namespace TimelineAxLib
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    [ComImport, TypeLibType((short) 0x10c0), Guid("9F4C6DA9-FA45-4E34-A730-E899513CE79B")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), Guid("9F4C6DA9-FA45-4E34-A730-E899513CE79B")]
     public interface ITimelineControl
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(1)]
